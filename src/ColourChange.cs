@@ -14,6 +14,12 @@ public class ColourChange : MonoBehaviour
         burnt,
     }
 
+    // The cookedState values stand in the same order as FoodBBQ.ECookingState.
+    void Update()
+    {
+        SetState((cookedState)GetComponent<FoodBBQ>().eFoodState);
+    }
+
     /// <summary>
     /// Any state not listed in the switch leaves the current material unchanged.
     /// </summary>

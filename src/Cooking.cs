@@ -40,6 +40,18 @@ public class Cooking : FoodBBQ
      
     void OnTriggerStay(Collider other)
     {
+        if (other.gameObject == grill)
+        {
+            onGrill = true;
+        }
+    }
+
+    void OnTriggerExit(Collider other)
+    {
+        if (other.gameObject == grill)
+        {
+            onGrill = false;
+        }
     }
 
 }

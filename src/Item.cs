@@ -12,7 +12,7 @@ public class Item
 /// <summary>
 /// Cooking state shared by grillable items; every item starts Raw.
 /// </summary>
-public class FoodBBQ
+public class FoodBBQ : MonoBehaviour
 {
     public enum ECookingState
     {

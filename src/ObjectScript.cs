@@ -18,15 +18,14 @@ public class ObjectScript : MonoBehaviour
         time += Time.deltaTime;
         if (time > 5)
         {
-            // Destroy(this) removes only this component, so the food object stays in the scene.
-            Destroy(this);
+            Destroy(gameObject);
             GetComponentInParent<SpawnObject>().deleteThis();
         }
     }
 
     private void OnTriggerEnter(Collider other)
     {
-        Destroy(this);
+        Destroy(gameObject);
         GetComponentInParent<SpawnObject>().deleteThis();
     }
 }

@@ -24,7 +24,7 @@ public class selectOnInput : MonoBehaviour
     {
 
             // The axis name must match an Input Manager axis exactly, including case.
-            if (Input.GetAxisRaw("vertical") != 0 && buttonSelected == false)
+            if (Input.GetAxisRaw("Vertical") != 0 && buttonSelected == false)
             {
                 eventSystem.SetSelectedGameObject(selectedObject);
                 buttonSelected = true;
