@@ -130,7 +130,7 @@ public static class Program
         Cooking cooking = Scenes.patty.GetComponent<Cooking>();
         return status + " | " + Scenes.scoreText.text + " | timer " + Scenes.timerText.text + " | " + pauseMenu.currentstate
             + " | hearts " + new[] { pause.heart1, pause.heart2, pause.heart3 }.Count(h => h.activeSelf)
-            + (pause.gameOver.activeSelf ? " | GAME OVER" : "") + " | orders " + Scenes.orderHolder.childCount
+            + " | game over " + (pause.gameOver.activeSelf ? "shown" : "hidden") + " | orders " + Scenes.orderHolder.childCount
             + " | patty " + cooking.eFoodState + " (" + Scenes.patty.GetComponent<MeshRenderer>().material.name + ")"
             + " | hand " + Scenes.hand.transform.position + (Scenes.armClosed.GetComponent<Renderer>().enabled ? " closed" : " open")
             + " | food " + Scenes.spawners.Sum(s => s.transform.childCount)
