@@ -98,7 +98,7 @@ public class JobTests
         foreach (GameObject spawner in Scenes.spawners)
         {
             Assert.Equal(1, spawner.transform.childCount);
-            Assert.Equal(spawner.transform.position.y - 0.6f, spawner.transform.GetChild(0).position.y, 4);
+            Assert.Equal(spawner.transform.position.y - 0.6f, ChildrenOf(spawner.transform)[0].transform.position.y, 4);
         }
         Scenes.spawners[0].GetComponent<SpawnObject>().deleteThis();
         Run(1);
@@ -109,7 +109,7 @@ public class JobTests
     public void FoodTimesOutAndIsReplaced()
     {
         Kitchen();
-        GameObject food = Scenes.spawners[0].transform.GetChild(0).gameObject;
+        GameObject food = ChildrenOf(Scenes.spawners[0].transform)[0];
         Run(298);
         Assert.Contains(food, PlayerLoop.sceneObjects);
         Run(4);
@@ -201,8 +201,8 @@ public class JobTests
         Run(1);
         Run(1, KeyCode.Space);
         Assert.Equal(2, Scenes.orderHolder.childCount);
-        Assert.Equal(0.2f, Scenes.orderHolder.GetChild(0).localPosition.x);
-        Assert.Equal(0.4f, Scenes.orderHolder.GetChild(1).localPosition.x);
+        Assert.Equal(0.2f, ChildrenOf(Scenes.orderHolder)[0].transform.localPosition.x);
+        Assert.Equal(0.4f, ChildrenOf(Scenes.orderHolder)[1].transform.localPosition.x);
     }
 
     [Fact]

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -36,6 +38,11 @@ static class Play
     public static Vector3 ScreenOf(GameObject target)
     {
         return Camera.main.WorldToScreenPoint(target.transform.position);
+    }
+
+    public static List<GameObject> ChildrenOf(Transform parent)
+    {
+        return PlayerLoop.sceneObjects.Where(o => o.transform.parent == parent).ToList();
     }
 
     public static int Score => Scenes.player.GetComponent<PlayerControls>().playerScore;

@@ -92,7 +92,7 @@ public class RuleTests
     public void TheHandTouchingAFoodRemovesItAndScores()
     {
         Kitchen();
-        GameObject food = Scenes.spawners[0].transform.GetChild(0).gameObject;
+        GameObject food = ChildrenOf(Scenes.spawners[0].transform)[0];
         mouse = ScreenOf(food);
         Run(2);
         Assert.DoesNotContain(food, PlayerLoop.sceneObjects);
