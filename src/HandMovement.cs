@@ -25,9 +25,9 @@ public class HandMovement : MonoBehaviour
             return;
         }
         Cursor.visible = false;
-        Cursor.lockState = CursorLockMode.Locked;
+        Cursor.lockState = CursorLockMode.Confined;
 
-        //locks the cursor to the centre of the screen
+        //keeps the cursor inside the game window, where it still moves
         Vector3 mousePos = new Vector3(Input.mousePosition.x, Input.mousePosition.y, distance);
         // distance is the world-space depth in front of the camera at which the hand sits.
         Vector3 position = Camera.main.ScreenToWorldPoint(mousePos);

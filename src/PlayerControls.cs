@@ -25,12 +25,12 @@ public class PlayerControls : MonoBehaviour
     {
         if (Input.GetKey(KeyCode.W))
         {
-            // Force is added every frame without deltaTime, so the push grows with frame rate.
-            GetComponent<Rigidbody>().AddForce(transform.forward * PlayerSpeed);
+            // The push of a frame is scaled by deltaTime, so it is the same at any frame rate.
+            GetComponent<Rigidbody>().AddForce(transform.forward * PlayerSpeed * Time.deltaTime, ForceMode.Impulse);
         }
         if (Input.GetKey(KeyCode.S))
         {
-            GetComponent<Rigidbody>().AddForce(transform.forward * -PlayerSpeed);
+            GetComponent<Rigidbody>().AddForce(transform.forward * -PlayerSpeed * Time.deltaTime, ForceMode.Impulse);
         }
         if (Input.GetKey(KeyCode.A))
         {

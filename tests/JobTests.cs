@@ -85,10 +85,18 @@ public class JobTests
     {
         Kitchen();
         Run(30, KeyCode.W);
-        Assert.True(Scenes.player.transform.position.z > 10.1f);
+        float pushed = Scenes.player.transform.position.z - 10;
+        Assert.True(pushed > 0.1f);
         Run(30, KeyCode.D);
         Assert.True(Scenes.player.transform.forward.x > 0.1f);
         Assert.Equal("Score: 0", Scenes.scoreText.text);
+        // The same half second of W at twice the frame rate pushes as far.
+        Kitchen();
+        for (int i = 0; i < 60; i++)
+        {
+            PlayerLoop.RunFrame(new[] { KeyCode.W }, mouse, 1f / 120);
+        }
+        Assert.InRange(Scenes.player.transform.position.z - 10, pushed * 0.9f, pushed * 1.1f);
     }
 
     [Fact]

@@ -27,13 +27,18 @@ namespace UnityEngine
     {
         static HashSet<KeyCode> held = new HashSet<KeyCode>();
         static HashSet<KeyCode> previous = new HashSet<KeyCode>();
-        public static Vector3 mousePosition { get; private set; }
+        static Vector3 mouse;
+
+        /// <summary>
+        /// A locked cursor stays at the centre of the 800 x 600 screen.
+        /// </summary>
+        public static Vector3 mousePosition => Cursor.lockState == CursorLockMode.Locked ? new Vector3(400, 300, 0) : mouse;
 
         internal static void NextFrame(IEnumerable<KeyCode> keys, Vector3 mouse)
         {
             previous = held;
             held = new HashSet<KeyCode>(keys);
-            mousePosition = mouse;
+            Input.mouse = mouse;
         }
 
         public static bool GetKey(KeyCode key) => held.Contains(key);
@@ -72,6 +77,7 @@ namespace UnityEngine
     {
         None,
         Locked,
+        Confined,
     }
 
     public static class Cursor

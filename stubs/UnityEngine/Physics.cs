@@ -3,23 +3,39 @@ using System;
 
 namespace UnityEngine
 {
+    public enum ForceMode
+    {
+        Force,
+        Impulse,
+    }
+
     /// <summary>
-    /// Mass 1: the force of a frame changes the velocity, and the velocity moves the body, both times deltaTime.
+    /// Mass 1: at each physics step the forces added since the last one change the velocity times the step's time,
+    /// impulses change it as they are, and the velocity moves the body.
     /// </summary>
     public class Rigidbody : Component
     {
         Vector3 force;
+        Vector3 impulse;
         Vector3 velocity;
 
-        public void AddForce(Vector3 force)
+        public void AddForce(Vector3 force, ForceMode mode = ForceMode.Force)
         {
-            this.force = this.force + force;
+            if (mode == ForceMode.Impulse)
+            {
+                impulse = impulse + force;
+            }
+            else
+            {
+                this.force = this.force + force;
+            }
         }
 
         internal void Step(float deltaTime)
         {
-            velocity = velocity + force * deltaTime;
+            velocity = velocity + force * deltaTime + impulse;
             force = new Vector3();
+            impulse = new Vector3();
             transform.position = transform.position + velocity * deltaTime;
         }
     }
