@@ -30,9 +30,9 @@ namespace UnityEngine
         static Vector3 mouse;
 
         /// <summary>
-        /// A locked cursor stays at the centre of the 800 x 600 screen.
+        /// A locked cursor stays at the centre of the screen.
         /// </summary>
-        public static Vector3 mousePosition => Cursor.lockState == CursorLockMode.Locked ? new Vector3(400, 300, 0) : mouse;
+        public static Vector3 mousePosition => Cursor.lockState == CursorLockMode.Locked ? new Vector3(Camera.width / 2, Camera.height / 2, 0) : mouse;
 
         internal static void NextFrame(IEnumerable<KeyCode> keys, Vector3 mouse)
         {

@@ -5,36 +5,26 @@ namespace UnityEngine
 {
     public enum ForceMode
     {
-        Force,
         Impulse,
     }
 
     /// <summary>
-    /// Mass 1: at each physics step the forces added since the last one change the velocity times the step's time,
-    /// impulses change it as they are, and the velocity moves the body.
+    /// Mass 1: at each physics step the impulses added since the last one change the velocity, and the velocity moves
+    /// the body.
     /// </summary>
     public class Rigidbody : Component
     {
-        Vector3 force;
         Vector3 impulse;
         Vector3 velocity;
 
-        public void AddForce(Vector3 force, ForceMode mode = ForceMode.Force)
+        public void AddForce(Vector3 impulse, ForceMode mode)
         {
-            if (mode == ForceMode.Impulse)
-            {
-                impulse = impulse + force;
-            }
-            else
-            {
-                this.force = this.force + force;
-            }
+            this.impulse = this.impulse + impulse;
         }
 
         internal void Step(float deltaTime)
         {
-            velocity = velocity + force * deltaTime + impulse;
-            force = new Vector3();
+            velocity = velocity + impulse;
             impulse = new Vector3();
             transform.position = transform.position + velocity * deltaTime;
         }
@@ -73,8 +63,8 @@ namespace UnityEngine
     /// </summary>
     public class Camera : Behaviour
     {
-        const float width = 800;
-        const float height = 600;
+        internal const float width = 800;
+        internal const float height = 600;
         static readonly float halfView = MathF.Tan(MathF.PI / 6);
 
         public static Camera main => PlayerLoop.FirstCamera();
