@@ -25,8 +25,7 @@ public class DragNDrop : MonoBehaviour
         Debug.Log("im getting dragged");
         // Reusing the depth from OnMouseDown keeps the object at a fixed distance from the camera
         // while dragging.
-        Vector3 worldPoint = new Vector3(Input.mousePosition.x - distX, Input.mousePosition.y - distY, screenPoint.z);//keep z axis the same
-        Vector3 position = Camera.main.ScreenToWorldPoint(worldPoint);
-        transform.position = position;
+        Vector3 newScreenPoint = new Vector3(Input.mousePosition.x - distX, Input.mousePosition.y - distY, screenPoint.z);//keep z axis the same
+        transform.position = Camera.main.ScreenToWorldPoint(newScreenPoint);
     }
 }

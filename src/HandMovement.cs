@@ -30,8 +30,7 @@ public class HandMovement : MonoBehaviour
         //keeps the cursor inside the game window, where it still moves
         Vector3 mousePos = new Vector3(Input.mousePosition.x, Input.mousePosition.y, distance);
         // distance is the world-space depth in front of the camera at which the hand sits.
-        Vector3 position = Camera.main.ScreenToWorldPoint(mousePos);
-        transform.position = position;
+        transform.position = Camera.main.ScreenToWorldPoint(mousePos);
 
         // Only one of the open or closed arm renderers is enabled at a time, toggled on
         // right-button press and release.
