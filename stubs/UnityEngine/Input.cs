@@ -27,18 +27,13 @@ namespace UnityEngine
     {
         static HashSet<KeyCode> held = new HashSet<KeyCode>();
         static HashSet<KeyCode> previous = new HashSet<KeyCode>();
-        static Vector3 mouse;
-
-        /// <summary>
-        /// A locked cursor stays at the centre of the screen.
-        /// </summary>
-        public static Vector3 mousePosition => Cursor.lockState == CursorLockMode.Locked ? new Vector3(Camera.width / 2, Camera.height / 2, 0) : mouse;
+        public static Vector3 mousePosition { get; private set; }
 
         internal static void NextFrame(IEnumerable<KeyCode> keys, Vector3 mouse)
         {
             previous = held;
             held = new HashSet<KeyCode>(keys);
-            Input.mouse = mouse;
+            mousePosition = mouse;
         }
 
         public static bool GetKey(KeyCode key) => held.Contains(key);
@@ -76,7 +71,6 @@ namespace UnityEngine
     public enum CursorLockMode
     {
         None,
-        Locked,
         Confined,
     }
 

@@ -63,8 +63,8 @@ namespace UnityEngine
     /// </summary>
     public class Camera : Behaviour
     {
-        internal const float width = 800;
-        internal const float height = 600;
+        const float width = 800;
+        const float height = 600;
         static readonly float halfView = MathF.Tan(MathF.PI / 6);
 
         public static Camera main => PlayerLoop.FirstCamera();
